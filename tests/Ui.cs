@@ -102,11 +102,14 @@ static class Ui
         typeof(Control).GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance)
             .Invoke(c, new object[] { new MouseEventArgs(button, 1, x, y, 0) });
 
+    /// <summary>Right-clicks a node of the layer tree: its layer becomes the current layer and its menu opens.</summary>
+    public static void RightClick(Form1 form, TreeNode node) =>
+        Mouse(Field<Control>(form, "toCtrl"), "OnMouseClick", MouseButtons.Right, node.Bounds.X + 2, node.Bounds.Y + node.Bounds.Height / 2);
+
     /// <summary>Right-clicks a node of the layer tree and picks an item of the menu that opens.</summary>
     public static void TocMenu(Form1 form, TreeNode node, string menu, string item)
     {
-        Rectangle r = node.Bounds;
-        Mouse(Field<Control>(form, "toCtrl"), "OnMouseClick", MouseButtons.Right, r.X + 2, r.Y + r.Height / 2);
+        RightClick(form, node);
         var strip = Field<ContextMenuStrip>(form, menu);
         strip.Items.Cast<ToolStripItem>().First(i => i.Text == item).PerformClick();
         strip.Close();

@@ -70,7 +70,7 @@ namespace PIE.Geometry
         // 按方括号层次缩进的 WKT
         public string ExportToPrettyWkt()
         {
-            string wkt = ExportToWkt();
+            string wkt = ExportToWkt().Replace(", ", ",");
             var sb = new StringBuilder();
             int depth = 0;
             bool quoted = false;
