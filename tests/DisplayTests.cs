@@ -19,10 +19,7 @@ public class DisplayTests
         string tif = Data.Tif("stretch", 10, Ramp);
         Ui.Run(form =>
         {
-            IMap map = Ui.Field<MapControl>(form, "MapCtrl").FocusMap;
-            var layer = (IRasterLayer)LayerFactory.CreateDefaultLayer(tif);
-            map.AddLayer(layer, 0);
-            ((IActiveView)map).PartialRefresh(ViewDrawPhaseType.All);
+            var layer = (IRasterLayer)Ui.Load(form, tif).GetLayer(0);
             Ui.RightClick(form, Ui.Field<TOCControl>(form, "toCtrl").Nodes[0].Nodes[0]);
             var combo = Ui.Find<ComboBox>(form, c => c.Items.Contains("2%"));
             var stretch = (IRasterStretch)layer.Render;

@@ -18,12 +18,6 @@ public class LayoutTests
 
     static Point Pixel(PageLayoutControl c, float x, float y) => Point.Round(new PointF(c.Offset.X + x * c.Zoom, c.Offset.Y + y * c.Zoom));
 
-    static void AddLayer(PageLayoutControl c, string name)
-    {
-        c.FocusMap.AddLayer(LayerFactory.CreateDefaultLayer(Data.Tif(name, 2, new double[] { 1, 2, 3, 4 })), 0);
-        c.PartialRefresh(ViewDrawPhaseType.All);
-    }
-
     [Fact]
     public void ElementsAreAddedMovedAndConvertedToGraphics()
     {
@@ -31,11 +25,10 @@ public class LayoutTests
         {
             var c = Page(form);
             var layout = c.PageLayout;
-            AddLayer(c, "a");
+            Ui.Load(form, Data.Tif("a", 2, new double[4]));
             Ui.Click(form, "指北针");
             Ui.Click(form, "图例");
-            // Ui.Click would pick the status bar label 比例尺
-            Ui.Find<Button>(form, b => b.Text == "比例尺").PerformClick();
+            Ui.Click(form, "比例尺");
             Ui.Click(form, "添加文本");
             Point t = Pixel(c, 100, 150);
             Ui.Mouse(c, "OnMouseUp", MouseButtons.Left, t.X, t.Y);
@@ -53,12 +46,12 @@ public class LayoutTests
             Ui.Mouse(c, "OnMouseUp", MouseButtons.Left, p.X + 20, p.Y);
             Assert.Equal(x + 20 / c.Zoom, arrow.Bounds.X, 3);
 
-            AddLayer(c, "b");
+            Ui.Load(form, Data.Tif("b", 2, new double[4]));
             Assert.Equal("图例\nb\na", layout.Elements[1].Text);
             p = Pixel(c, 20, 20);
             Ui.Mouse(c, "OnMouseDown", MouseButtons.Left, p.X, p.Y);
             Ui.Click(form, "转为图形");
-            AddLayer(c, "c");
+            Ui.Load(form, Data.Tif("c", 2, new double[4]));
             Assert.Equal("图例\nb\na", layout.Elements[1].Text);
         });
     }

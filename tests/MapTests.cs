@@ -15,14 +15,6 @@ public class MapTests
     static MapControl MapCtrl(Form1 form) => Ui.Field<MapControl>(form, "MapCtrl");
     static TreeNode Root(Form1 form) => Ui.Field<TOCControl>(form, "toCtrl").Nodes[0];
 
-    static IMap Load(Form1 form, params string[] paths)
-    {
-        IMap map = MapCtrl(form).FocusMap;
-        foreach (string path in paths) map.AddLayer(LayerFactory.CreateDefaultLayer(path), 0);
-        ((IActiveView)map).PartialRefresh(ViewDrawPhaseType.All);
-        return map;
-    }
-
     static Point Screen(Form1 form, double x, double y)
     {
         PointF p = MapCtrl(form).ActiveView.DisplayTransformation.FromMapPoint(x, y);
@@ -54,7 +46,7 @@ public class MapTests
     {
         Ui.Run(form =>
         {
-            IMap map = Load(form, Data.Tif("hit", 1, new double[] { 1 }), Data.Shp("hitv"));
+            IMap map = Ui.Load(form, Data.Tif("hit", 1, new double[] { 1 }), Data.Shp("hitv"));
             var toc = Ui.Field<TOCControl>(form, "toCtrl");
             foreach (var (node, expected) in new[] { (Root(form), PIETOCNodeType.PIETOCNode_Map),
                 (Root(form).Nodes[0], PIETOCNodeType.PIETOCNode_VectorLayer), (Root(form).Nodes[1], PIETOCNodeType.PIETOCNode_RasterLayer) })
@@ -78,7 +70,7 @@ public class MapTests
     {
         Ui.Run(form =>
         {
-            IMap map = Load(form, Data.Tif("big", 4, new double[16]), Data.Shp("zoomv"));
+            IMap map = Ui.Load(form, Data.Tif("big", 4, new double[16]), Data.Shp("zoomv"));
             var view = (IActiveView)map;
             Ui.TocMenu(form, Root(form).Nodes[0], "RightMnueVector", "缩放到图层");
             Assert.Equal("100, 38, 102, 40", view.Extent.ToString());
@@ -97,7 +89,7 @@ public class MapTests
         Ui.Run(form =>
         {
             IActiveView view = MapCtrl(form).ActiveView;
-            Load(form, Data.Tif("nav", 4, new double[16]));
+            Ui.Load(form, Data.Tif("nav", 4, new double[16]));
             Ui.Click(form, "方法");
             Point centre = Screen(form, 102, 38);
             Ui.Mouse(MapCtrl(form), "OnMouseUp", MouseButtons.Left, centre.X, centre.Y);
@@ -131,7 +123,7 @@ public class MapTests
     {
         Ui.Run(form =>
         {
-            Load(form, Data.Tif("prop", 2, new double[4], new double[4]), Data.Shp("propv"));
+            Ui.Load(form, Data.Tif("prop", 2, new double[4], new double[4]), Data.Shp("propv"));
             string raster = null, vector = null;
             object[] row = null;
             Ui.Expect(f => { raster = string.Join("\n", Ui.Find<TextBox>(f).Lines); f.Close(); },
@@ -155,7 +147,7 @@ public class MapTests
     {
         Ui.Run(form =>
         {
-            Load(form, Data.Tif("probe", 2, new double[] { 1, 2, 3, 4 }, new double[] { 5, 6, 7, 8 }), Data.Shp("probev"));
+            Ui.Load(form, Data.Tif("probe", 2, new double[] { 1, 2, 3, 4 }, new double[] { 5, 6, 7, 8 }), Data.Shp("probev"));
             Ui.Click(form, "探针工具");
             Point p = Screen(form, 101.5, 38.5);
             Ui.Mouse(MapCtrl(form), "OnMouseUp", MouseButtons.Left, p.X, p.Y);
@@ -175,7 +167,7 @@ public class MapTests
             IActiveView view = MapCtrl(form).ActiveView;
             Ui.Click(form, "坐标系");
             Assert.Empty(Ui.Messages);
-            Load(form, Data.Tif("status", 2, new double[4]));
+            Ui.Load(form, Data.Tif("status", 2, new double[4]));
             Ui.Click(form, "地图名称");
             Ui.Click(form, "图层数目");
             Ui.Click(form, "坐标系");

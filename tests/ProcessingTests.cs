@@ -8,14 +8,6 @@ using Xunit;
 
 public class ProcessingTests
 {
-    static IMap Load(Form form, params string[] paths)
-    {
-        var map = Ui.Field<MapControl>(form, "MapCtrl");
-        foreach (string path in paths) map.AddLayer(LayerFactory.CreateDefaultLayer(path), 0);
-        map.PartialRefresh(ViewDrawPhaseType.All);
-        return map.FocusMap;
-    }
-
     static TextBox[] Boxes(Form f) => Ui.All<TextBox>(f).OrderBy(t => t.Top).ToArray();
 
     [Fact]
@@ -24,7 +16,7 @@ public class ProcessingTests
         string output = Path.Combine(Data.Dir, "sum.tif");
         Ui.Run(form =>
         {
-            IMap map = Load(form, Data.Tif("a", 2, new double[] { 1, 2, 3, 4 }), Data.Tif("b", 2, new double[] { 10, 20, 30, 40 }));
+            IMap map = Ui.Load(form, Data.Tif("a", 2, new double[] { 1, 2, 3, 4 }), Data.Tif("b", 2, new double[] { 10, 20, 30, 40 }));
             Ui.Expect(Ui.Ok(f => { Boxes(f)[0].Text = "b1+b2"; Boxes(f)[1].Text = output; }));
             Ui.Click(form, "波段运算");
             Assert.Equal(new double[] { 11, 22, 33, 44 }, Data.Band(output));
@@ -39,7 +31,7 @@ public class ProcessingTests
         string input = Data.Tif("c", 4, Enumerable.Range(0, 12).Select(v => (double)v).ToArray());
         Ui.Run(form =>
         {
-            IMap map = Load(form, input);
+            IMap map = Ui.Load(form, input);
             Ui.Click(form, "图像裁剪");
             var clip = Application.OpenForms.OfType<FrmImageClip>().Single();
             TextBox[] boxes = Boxes(clip);
@@ -60,7 +52,7 @@ public class ProcessingTests
         string output = Path.Combine(Data.Dir, "r.tif");
         Ui.Run(form =>
         {
-            IMap map = Load(form, Data.Tif("r", 4, Enumerable.Range(0, 16).Select(v => (double)v).ToArray(), new double[16]));
+            IMap map = Ui.Load(form, Data.Tif("r", 4, Enumerable.Range(0, 16).Select(v => (double)v).ToArray(), new double[16]));
             Ui.TocMenu(form, Ui.Field<TOCControl>(form, "toCtrl").Nodes[0].Nodes[0], "RightMenuRaster", "缩放到图层");
             Ui.Expect(Ui.Ok(f => Boxes(f)[1].Text = output));
             Ui.Click(form, "重采样");
@@ -75,7 +67,7 @@ public class ProcessingTests
     {
         Ui.Run(form =>
         {
-            Load(form, Data.Tif("e", 2, new double[] { 1, 2, 3, 4 }));
+            Ui.Load(form, Data.Tif("e", 2, new double[] { 1, 2, 3, 4 }));
             Ui.Expect(Ui.Ok(f => { Boxes(f)[0].Text = "b1+"; Boxes(f)[1].Text = Path.Combine(Data.Dir, "e_out.tif"); }));
             Ui.Click(form, "波段运算");
             Ui.Click(form, "重采样");

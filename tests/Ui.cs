@@ -6,6 +6,8 @@ using System.Reflection;
 using System.Runtime.ExceptionServices;
 using System.Threading;
 using System.Windows.Forms;
+using PIE.AxControls;
+using PIE.Carto;
 using WindowsPIE1;
 
 [assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
@@ -83,15 +85,23 @@ static class Ui
         }
     }
 
-    /// <summary>Clicks a ribbon button (after opening its page) or a tool strip button by its caption.</summary>
+    /// <summary>Clicks a ribbon button (after opening its page) or else a tool strip button, by its caption.</summary>
     public static void Click(Control root, string caption)
     {
-        ToolStripItem item = All<ToolStrip>(root).SelectMany(s => s.Items.Cast<ToolStripItem>()).FirstOrDefault(i => i.Text == caption);
-        if (item != null) { item.PerformClick(); return; }
-        Button button = Find<Button>(root, b => b.Text == caption);
+        Button button = All<Button>(root).FirstOrDefault(b => b.Text == caption);
         for (Control c = button; c != null; c = c.Parent)
             if (c is TabPage page) ((TabControl)page.Parent).SelectedTab = page;
-        button.PerformClick();
+        if (button != null) button.PerformClick();
+        else All<ToolStrip>(root).SelectMany(s => s.Items.Cast<ToolStripItem>()).First(i => i.Text == caption).PerformClick();
+    }
+
+    /// <summary>Adds layers made from the files on top of the map, as the add-data commands do.</summary>
+    public static IMap Load(Form1 form, params string[] paths)
+    {
+        IMap map = Field<MapControl>(form, "MapCtrl").FocusMap;
+        foreach (string path in paths) map.AddLayer(LayerFactory.CreateDefaultLayer(path), 0);
+        ((IActiveView)map).PartialRefresh(ViewDrawPhaseType.All);
+        return map;
     }
 
     public static T Field<T>(object owner, string name) =>
