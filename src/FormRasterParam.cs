@@ -1,7 +1,22 @@
-// TEMPORARY placeholder until this form is written
-using System.Windows.Forms;
 using PIE.Carto;
+using PIE.Controls;
+
 namespace WindowsPIE1
 {
-    public class FormRasterParam : Form { public FormRasterParam(IRasterLayer layer) { } public int Brightness, Contrast, Transparency; }
+    /// <summary>栅格增强控制：亮度、对比度和透明度，从图层当前的显示参数开始</summary>
+    public partial class FormRasterParam : PIEDialog
+    {
+        public FormRasterParam(IRasterLayer layer)
+        {
+            InitializeComponent();
+            var props = (IRasterDisplayProps)layer.Render;
+            numBrightness.Value = props.BrightnessValue;
+            numContrast.Value = props.ContrastValue;
+            numTransparency.Value = props.TransparencyValue;
+        }
+
+        public int Brightness => (int)numBrightness.Value;
+        public int Contrast => (int)numContrast.Value;
+        public int Transparency => (int)numTransparency.Value;
+    }
 }
