@@ -13,6 +13,8 @@ namespace WindowsPIE1
             this.numContrast = new NumericUpDown();
             this.labelTransparency = new Label();
             this.numTransparency = new NumericUpDown();
+            this.buttonOK = new Button();
+            this.buttonCancel = new Button();
             this.SuspendLayout();
             // labelBrightness
             this.labelBrightness.AutoSize = true;
@@ -34,14 +36,28 @@ namespace WindowsPIE1
             this.labelTransparency.Text = "透明度（%）";
             // numTransparency
             this.numTransparency.Location = new Point(110, 76);
+            // buttonOK
+            this.buttonOK.Location = new Point(82, 110);
+            this.buttonOK.Text = "确定";
+            this.buttonOK.DialogResult = DialogResult.OK;
+            // buttonCancel
+            this.buttonCancel.DialogResult = DialogResult.Cancel;
+            this.buttonCancel.Location = new Point(163, 110);
+            this.buttonCancel.Text = "取消";
             // FormRasterParam
-            this.ClientSize = new Size(250, 150);
+            this.AcceptButton = this.buttonOK;
+            this.CancelButton = this.buttonCancel;
+            this.ClientSize = new Size(250, 145);
             this.Controls.Add(this.labelBrightness);
             this.Controls.Add(this.numBrightness);
             this.Controls.Add(this.labelContrast);
             this.Controls.Add(this.numContrast);
             this.Controls.Add(this.labelTransparency);
             this.Controls.Add(this.numTransparency);
+            this.Controls.Add(this.buttonOK);
+            this.Controls.Add(this.buttonCancel);
+            this.FormBorderStyle = FormBorderStyle.FixedDialog;
+            this.StartPosition = FormStartPosition.CenterParent;
             this.Text = "栅格增强控制";
             this.ResumeLayout(false);
             this.PerformLayout();
@@ -53,5 +69,7 @@ namespace WindowsPIE1
         private NumericUpDown numContrast;
         private Label labelTransparency;
         private NumericUpDown numTransparency;
+        private Button buttonOK;
+        private Button buttonCancel;
     }
 }

@@ -1,10 +1,10 @@
+using System.Windows.Forms;
 using PIE.Carto;
-using PIE.Controls;
 
 namespace WindowsPIE1
 {
     /// <summary>栅格增强控制：亮度、对比度和透明度，从图层当前的显示参数开始</summary>
-    public partial class FormRasterParam : PIEDialog
+    public partial class FormRasterParam : Form
     {
         public FormRasterParam(IRasterLayer layer)
         {

@@ -13,6 +13,8 @@ namespace WindowsPIE1
             this.textTotal = new TextBox();
             this.labelPath = new Label();
             this.textPath = new TextBox();
+            this.buttonOK = new Button();
+            this.buttonCancel = new Button();
             this.SuspendLayout();
             // labelLayer
             this.labelLayer.AutoSize = true;
@@ -37,14 +39,28 @@ namespace WindowsPIE1
             // textPath
             this.textPath.Location = new Point(150, 76);
             this.textPath.Width = 260;
+            // buttonOK
+            this.buttonOK.Location = new Point(254, 110);
+            this.buttonOK.Text = "确定";
+            this.buttonOK.Click += new System.EventHandler(this.buttonOK_Click);
+            // buttonCancel
+            this.buttonCancel.DialogResult = DialogResult.Cancel;
+            this.buttonCancel.Location = new Point(335, 110);
+            this.buttonCancel.Text = "取消";
             // GDP
-            this.ClientSize = new Size(424, 150);
+            this.AcceptButton = this.buttonOK;
+            this.CancelButton = this.buttonCancel;
+            this.ClientSize = new Size(424, 145);
             this.Controls.Add(this.labelLayer);
             this.Controls.Add(this.comboLayer);
             this.Controls.Add(this.labelTotal);
             this.Controls.Add(this.textTotal);
             this.Controls.Add(this.labelPath);
             this.Controls.Add(this.textPath);
+            this.Controls.Add(this.buttonOK);
+            this.Controls.Add(this.buttonCancel);
+            this.FormBorderStyle = FormBorderStyle.FixedDialog;
+            this.StartPosition = FormStartPosition.CenterParent;
             this.Text = "GDP空间模拟";
             this.ResumeLayout(false);
             this.PerformLayout();
@@ -56,5 +72,7 @@ namespace WindowsPIE1
         private TextBox textTotal;
         private Label labelPath;
         private TextBox textPath;
+        private Button buttonOK;
+        private Button buttonCancel;
     }
 }

@@ -2,12 +2,11 @@ using System;
 using System.Linq;
 using System.Windows.Forms;
 using PIE.Carto;
-using PIE.Controls;
 
 namespace WindowsPIE1
 {
     /// <summary>GDP空间模拟：按像元灯光亮度分配区域GDP总量</summary>
-    public partial class GDP : PIEDialog
+    public partial class GDP : Form
     {
         public IMap map;
 
@@ -33,7 +32,7 @@ namespace WindowsPIE1
         }
 
         /// <summary>GDP_i = 总量 × DN_i / ΣDN（DN > 0 的像元），其余为 0</summary>
-        protected override void OnOK()
+        private void buttonOK_Click(object sender, EventArgs e)
         {
             var layer = comboLayer.SelectedItem as IRasterLayer;
             if (layer == null)
