@@ -3,7 +3,6 @@ using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
-using PIE.AxControls;
 using PIE.Carto;
 using Xunit;
 
@@ -16,8 +15,7 @@ public class FormTests
         string output = Path.Combine(Data.Dir, "gdp.tif");
         Ui.Run(form =>
         {
-            IMap map = Ui.Field<MapControl>(form, "MapCtrl").FocusMap;
-            map.AddLayer(LayerFactory.CreateDefaultLayer(light), 0);
+            IMap map = Ui.Load(form, light);
             Ui.Expect(Ui.Ok(f =>
             {
                 Ui.Find<ComboBox>(f).SelectedIndex = 0;
@@ -40,8 +38,7 @@ public class FormTests
         string dark = Data.Tif("dark", 2, new double[] { 0, 0, 0, 0 });
         Ui.Run(form =>
         {
-            IMap map = Ui.Field<MapControl>(form, "MapCtrl").FocusMap;
-            map.AddLayer(LayerFactory.CreateDefaultLayer(dark), 0);
+            IMap map = Ui.Load(form, dark);
             var results = new List<DialogResult>();
             Ui.Expect(f =>
             {
@@ -66,9 +63,8 @@ public class FormTests
         string tif = Data.Tif("enhance", 2, new double[] { 1, 2, 3, 4 });
         Ui.Run(form =>
         {
-            IMap map = Ui.Field<MapControl>(form, "MapCtrl").FocusMap;
-            var layer = (IRasterLayer)LayerFactory.CreateDefaultLayer(tif);
-            map.AddLayer(layer, 0);
+            IMap map = Ui.Load(form, tif);
+            var layer = (IRasterLayer)map.GetLayer(0);
             ((IActiveView)map).CurrentLayer = layer;
             var props = (IRasterDisplayProps)layer.Render;
             props.BrightnessValue = 10;
