@@ -14,8 +14,7 @@ public class CorrectionTests
     /// <summary>Loads the rasters into the map, clicks the ribbon button and returns the form it shows.</summary>
     static T Open<T>(Form1 form, string caption, params string[] tifs) where T : Form
     {
-        var map = Ui.Field<MapControl>(form, "MapCtrl").FocusMap;
-        foreach (string tif in tifs) map.AddLayer(LayerFactory.CreateDefaultLayer(tif), 0);
+        Ui.Load(form, tifs);
         Ui.Click(form, caption);
         return Application.OpenForms.OfType<T>().Single();
     }
@@ -79,7 +78,6 @@ public class CorrectionTests
             Ok(f);
             Assert.Equal(new double[] { 1, 0.5, 0.5, 0 }, Top(form, "vanui"));
             Assert.True(File.Exists(Path.Combine(Cache, "vanui.tif")));
-            Ui.Field<MapControl>(form, "MapCtrl").Refresh(); // the result is drawn before its file goes
             Ui.Click(form, "清除缓存");
             Assert.False(Directory.Exists(Cache));
             Assert.Equal(new[] { "缓存已清除" }, Ui.Messages);

@@ -28,7 +28,7 @@ namespace PIE.DataSource
         static RasterDataset() { s_ParentExtender = Tiff.SetTagExtender(TagExtender); }
 
         readonly bool m_Create;
-        double[][] m_Bands;
+        readonly double[][] m_Bands;
         double[] m_GeoTransform;
 
         internal RasterDataset(string path, int width, int height, int bandCount, PixelDataType type, double[] geoTransform,
@@ -36,11 +36,8 @@ namespace PIE.DataSource
         {
             FilePath = path; Width = width; Height = height; BandCount = bandCount; DataType = type;
             m_GeoTransform = geoTransform; SpatialReference = sr; m_Create = create;
-            if (create)
-            {
-                m_Bands = new double[bandCount][];
-                for (int b = 0; b < bandCount; b++) m_Bands[b] = new double[width * height];
-            }
+            m_Bands = new double[bandCount][];
+            for (int b = 0; b < bandCount; b++) m_Bands[b] = new double[width * height];
         }
 
         public string FilePath { get; }
@@ -62,14 +59,10 @@ namespace PIE.DataSource
         public Envelope Extent => new Envelope(m_GeoTransform[0], m_GeoTransform[3],
             m_GeoTransform[0] + Width * m_GeoTransform[1], m_GeoTransform[3] + Height * m_GeoTransform[5]);
 
-        /// <summary>读取一个波段（从0开始），按行存放</summary>
-        public double[] ReadBand(int band)
-        {
-            if (m_Bands == null) m_Bands = ReadAll();
-            return m_Bands[band];
-        }
+        /// <summary>一个波段（从0开始），按行存放；打开时已全部读入</summary>
+        public double[] ReadBand(int band) => m_Bands[band];
 
-        public void WriteBand(int band, double[] data) { Array.Copy(data, ReadBand(band), data.Length); }
+        public void WriteBand(int band, double[] data) { Array.Copy(data, m_Bands[band], data.Length); }
 
         public void Dispose()
         {
@@ -131,48 +124,44 @@ namespace PIE.DataSource
                     for (int i = 4; i + 3 < k.Length; i += 4)
                         if ((k[i] == 2048 || k[i] == 3072) && k[i + 1] == 0) sr = sr ?? SpatialReference.FromEpsg((ushort)k[i + 3]);
                 }
-                return new RasterDataset(path, tif.GetField(TiffTag.IMAGEWIDTH)[0].ToInt(), tif.GetField(TiffTag.IMAGELENGTH)[0].ToInt(),
+                var dataset = new RasterDataset(path, tif.GetField(TiffTag.IMAGEWIDTH)[0].ToInt(), tif.GetField(TiffTag.IMAGELENGTH)[0].ToInt(),
                     tif.GetFieldDefaulted(TiffTag.SAMPLESPERPIXEL)[0].ToInt(), type, gt, sr, false);
+                dataset.ReadAll(tif);
+                return dataset;
             }
         }
 
-        double[][] ReadAll()
+        void ReadAll(Tiff tif)
         {
-            var bands = new double[BandCount][];
-            for (int b = 0; b < BandCount; b++) bands[b] = new double[Width * Height];
-            using (Tiff tif = Tiff.Open(FilePath, "r"))
+            int size = SampleSize(DataType);
+            bool separate = tif.GetFieldDefaulted(TiffTag.PLANARCONFIG)[0].ToInt() == (int)PlanarConfig.SEPARATE;
+            int samples = separate ? 1 : BandCount;
+            if (tif.IsTiled())
             {
-                int size = SampleSize(DataType);
-                bool separate = tif.GetFieldDefaulted(TiffTag.PLANARCONFIG)[0].ToInt() == (int)PlanarConfig.SEPARATE;
-                int samples = separate ? 1 : BandCount;
-                if (tif.IsTiled())
-                {
-                    int tw = tif.GetField(TiffTag.TILEWIDTH)[0].ToInt(), th = tif.GetField(TiffTag.TILELENGTH)[0].ToInt();
-                    byte[] tile = new byte[tif.TileSize()];
-                    for (int plane = 0; plane < BandCount / samples; plane++)
-                        for (int y0 = 0; y0 < Height; y0 += th)
-                            for (int x0 = 0; x0 < Width; x0 += tw)
-                            {
-                                tif.ReadTile(tile, 0, x0, y0, 0, (short)plane);
-                                for (int y = y0; y < Math.Min(Height, y0 + th); y++)
-                                    Decode(tile, ((y - y0) * tw) * samples * size, bands, plane, samples, y * Width + x0, Math.Min(tw, Width - x0));
-                            }
-                }
-                else
-                {
-                    byte[] line = new byte[tif.ScanlineSize()];
-                    for (int plane = 0; plane < BandCount / samples; plane++)
-                        for (int row = 0; row < Height; row++)
+                int tw = tif.GetField(TiffTag.TILEWIDTH)[0].ToInt(), th = tif.GetField(TiffTag.TILELENGTH)[0].ToInt();
+                byte[] tile = new byte[tif.TileSize()];
+                for (int plane = 0; plane < BandCount / samples; plane++)
+                    for (int y0 = 0; y0 < Height; y0 += th)
+                        for (int x0 = 0; x0 < Width; x0 += tw)
                         {
-                            tif.ReadScanline(line, row, (short)plane);
-                            Decode(line, 0, bands, plane, samples, row * Width, Width);
+                            tif.ReadTile(tile, 0, x0, y0, 0, (short)plane);
+                            for (int y = y0; y < Math.Min(Height, y0 + th); y++)
+                                Decode(tile, (y - y0) * tw * samples * size, plane, samples, y * Width + x0, Math.Min(tw, Width - x0));
                         }
-                }
             }
-            return bands;
+            else
+            {
+                byte[] line = new byte[tif.ScanlineSize()];
+                for (int plane = 0; plane < BandCount / samples; plane++)
+                    for (int row = 0; row < Height; row++)
+                    {
+                        tif.ReadScanline(line, row, (short)plane);
+                        Decode(line, 0, plane, samples, row * Width, Width);
+                    }
+            }
         }
 
-        void Decode(byte[] buffer, int offset, double[][] bands, int plane, int samples, int start, int count)
+        void Decode(byte[] buffer, int offset, int plane, int samples, int start, int count)
         {
             int size = SampleSize(DataType);
             for (int i = 0; i < count; i++)
@@ -189,7 +178,7 @@ namespace PIE.DataSource
                         case PixelDataType.Float32: v = BitConverter.ToSingle(buffer, at); break;
                         default: v = BitConverter.ToDouble(buffer, at); break;
                     }
-                    bands[plane + s][start + i] = v;
+                    m_Bands[plane + s][start + i] = v;
                 }
         }
 
