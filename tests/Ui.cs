@@ -32,11 +32,14 @@ static class Ui
             {
                 foreach (Form f in Application.OpenForms.Cast<Form>().ToArray())
                     if (f.Modal && f.Visible && seen.Add(f))
-                        f.BeginInvoke(new Action(() => Answer(f)));
+                        f.BeginInvoke(new Action(() =>
+                        {
+                            try { Answer(f); } catch (Exception ex) { error = error ?? ex; f.Close(); }
+                        }));
             };
             form.Shown += (s, e) =>
             {
-                try { body(form); } catch (Exception ex) { error = ex; }
+                try { body(form); } catch (Exception ex) { error = error ?? ex; }
                 timer.Stop();
                 foreach (Form f in Application.OpenForms.Cast<Form>().ToArray()) if (f != form) f.Close();
                 form.Close();
