@@ -17,7 +17,6 @@ namespace PIE.Carto
     public interface ILayer
     {
         string Name { get; set; }
-        bool Visible { get; set; }
         Envelope Extent { get; }
         SpatialReference SpatialReference { get; }
     }
@@ -41,7 +40,6 @@ namespace PIE.Carto
         }
 
         public string Name { get; set; }
-        public bool Visible { get; set; } = true;
         public RasterDataset Dataset { get; }
         public Envelope Extent => Dataset.Extent;
         public SpatialReference SpatialReference => Dataset.SpatialReference;
@@ -71,7 +69,6 @@ namespace PIE.Carto
         }
 
         public string Name { get; set; }
-        public bool Visible { get; set; } = true;
         public string FilePath { get; }
         public Feature[] Features { get; }
         public string ShapeType { get; }
@@ -162,7 +159,6 @@ namespace PIE.Carto
             for (int i = m_Layers.Count - 1; i >= 0; i--)
             {
                 ILayer layer = m_Layers[i];
-                if (!layer.Visible) continue;
                 PointF a = transform.FromMapPoint(layer.Extent.XMin, layer.Extent.YMax);
                 PointF b = transform.FromMapPoint(layer.Extent.XMax, layer.Extent.YMin);
                 if (layer is RasterLayer raster)
@@ -204,6 +200,9 @@ namespace PIE.Carto
         /// <summary>每像素地图单位</summary>
         public double Resolution => Math.Max(VisibleBounds.Width / Math.Max(1, DeviceFrame.Width), VisibleBounds.Height / Math.Max(1, DeviceFrame.Height));
 
+        double CenterX => (VisibleBounds.XMin + VisibleBounds.XMax) / 2;
+        double CenterY => (VisibleBounds.YMin + VisibleBounds.YMax) / 2;
+
         double MetersPerUnit => m_Map.SpatialReference?.IsGeographic != false ? 111319.49 : 1;
 
         /// <summary>比例尺分母，按 96 dpi 屏幕计算</summary>
@@ -213,9 +212,8 @@ namespace PIE.Carto
             set
             {
                 double resolution = value * 0.0254 / 96 / MetersPerUnit;
-                double cx = (VisibleBounds.XMin + VisibleBounds.XMax) / 2, cy = (VisibleBounds.YMin + VisibleBounds.YMax) / 2;
                 double dx = resolution * DeviceFrame.Width / 2, dy = resolution * DeviceFrame.Height / 2;
-                VisibleBounds = new Envelope(cx - dx, cy - dy, cx + dx, cy + dy);
+                VisibleBounds = new Envelope(CenterX - dx, CenterY - dy, CenterX + dx, CenterY + dy);
             }
         }
 
@@ -224,16 +222,16 @@ namespace PIE.Carto
             double r = Resolution;
             return new GeoPoint
             {
-                X = (VisibleBounds.XMin + VisibleBounds.XMax) / 2 + (x - DeviceFrame.X - DeviceFrame.Width / 2.0) * r,
-                Y = (VisibleBounds.YMin + VisibleBounds.YMax) / 2 - (y - DeviceFrame.Y - DeviceFrame.Height / 2.0) * r
+                X = CenterX + (x - DeviceFrame.X - DeviceFrame.Width / 2.0) * r,
+                Y = CenterY - (y - DeviceFrame.Y - DeviceFrame.Height / 2.0) * r
             };
         }
 
         public PointF FromMapPoint(double x, double y)
         {
             double r = Resolution;
-            return new PointF((float)(DeviceFrame.X + DeviceFrame.Width / 2.0 + (x - (VisibleBounds.XMin + VisibleBounds.XMax) / 2) / r),
-                (float)(DeviceFrame.Y + DeviceFrame.Height / 2.0 - (y - (VisibleBounds.YMin + VisibleBounds.YMax) / 2) / r));
+            return new PointF((float)(DeviceFrame.X + DeviceFrame.Width / 2.0 + (x - CenterX) / r),
+                (float)(DeviceFrame.Y + DeviceFrame.Height / 2.0 - (y - CenterY) / r));
         }
     }
 }

@@ -48,10 +48,6 @@ namespace PIE.DataSource
         public PixelDataType DataType { get; }
         public SpatialReference SpatialReference { get; set; }
 
-        public int GetRasterXSize() => Width;
-        public int GetRasterYSize() => Height;
-        public int GetBandCount() => BandCount;
-
         /// <summary>{左上角X, 像元宽, 0, 左上角Y, 0, -像元高}</summary>
         public double[] GetGeoTransform() => (double[])m_GeoTransform.Clone();
         public void SetGeoTransform(double[] geoTransform) { m_GeoTransform = (double[])geoTransform.Clone(); }

@@ -65,12 +65,10 @@ namespace PIE.Geometry
             return new SpatialReference((CoordinateSystem)CoordinateSystemWktReader.Parse(wkt));
         }
 
-        public string ExportToWkt() => CoordinateSystem.WKT;
-
         // 按方括号层次缩进的 WKT
         public string ExportToPrettyWkt()
         {
-            string wkt = ExportToWkt().Replace(", ", ",");
+            string wkt = CoordinateSystem.WKT.Replace(", ", ",");
             var sb = new StringBuilder();
             int depth = 0;
             bool quoted = false;
