@@ -32,7 +32,7 @@ namespace WindowsPIE1
             if (dmsp == null || ndvi == null) { MessageBox.Show("请选择DMSP影像和NDVI影像"); return; }
             if (txtOutput.Text == "") { MessageBox.Show("请输入输出文件"); return; }
             RasterDataset first = dmsp.Dataset;
-            if (ndvi.Dataset.Width != first.Width || ndvi.Dataset.Height != first.Height) { MessageBox.Show("影像大小不一致"); return; }
+            if (!RasterIO.SameSize(dmsp, ndvi)) return;
             double[] dn = first.ReadBand(0), veg = ndvi.Dataset.ReadBand(0);
             double[] result = new double[dn.Length];
             for (int i = 0; i < dn.Length; i++)

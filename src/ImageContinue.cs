@@ -29,14 +29,13 @@ namespace WindowsPIE1
             var layers = clbImages.CheckedItems.Cast<IRasterLayer>().OrderBy(l => l.Name, StringComparer.Ordinal).ToList();
             if (layers.Count < 2) { MessageBox.Show("请至少选择两幅年度影像"); return; }
             if (txtFolder.Text == "") { MessageBox.Show("请输入输出文件夹"); return; }
-            int width = layers[0].Dataset.Width, height = layers[0].Dataset.Height;
-            if (layers.Any(l => l.Dataset.Width != width || l.Dataset.Height != height)) { MessageBox.Show("影像大小不一致"); return; }
+            if (!RasterIO.SameSize(layers.ToArray())) return;
             int count = layers.Count;
             double[][] dn = layers.Select(l => l.Dataset.ReadBand(0)).ToArray();
             double[][] result = new double[count][];
             for (int n = 0; n < count; n++)
             {
-                result[n] = new double[width * height];
+                result[n] = new double[dn[n].Length];
                 for (int i = 0; i < result[n].Length; i++)
                 {
                     if (n + 1 < count && dn[n + 1][i] == 0) result[n][i] = 0;

@@ -33,7 +33,7 @@ namespace WindowsPIE1
             var input = cmbInput.SelectedItem as IRasterLayer;
             if (dmsp == null || npp == null || input == null) { MessageBox.Show("请选择DMSP影像、NPP-VIIRS影像和待校正影像"); return; }
             if (txtOutput.Text == "") { MessageBox.Show("请输入输出文件"); return; }
-            if (npp.Dataset.Width != dmsp.Dataset.Width || npp.Dataset.Height != dmsp.Dataset.Height) { MessageBox.Show("影像大小不一致"); return; }
+            if (!RasterIO.SameSize(dmsp, npp)) return;
             // 在 ln DMSP = ln a + b × ln NPP 上做最小二乘
             double[] d = dmsp.Dataset.ReadBand(0), p = npp.Dataset.ReadBand(0);
             double n = 0, sx = 0, sy = 0, sxx = 0, sxy = 0, syy = 0;

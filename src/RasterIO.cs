@@ -1,5 +1,7 @@
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
+using System.Windows.Forms;
 using PIE.Carto;
 using PIE.DataSource;
 
@@ -21,6 +23,15 @@ namespace WindowsPIE1
             for (int i = 0; i < map.LayerCount; i++)
                 if (map.GetLayer(i) is IRasterLayer layer) layers.Add(layer);
             return layers;
+        }
+
+        /// <summary>各影像行列数相同；不同时提示并返回 false</summary>
+        public static bool SameSize(params IRasterLayer[] layers)
+        {
+            RasterDataset first = layers[0].Dataset;
+            if (layers.All(l => l.Dataset.Width == first.Width && l.Dataset.Height == first.Height)) return true;
+            MessageBox.Show("影像大小不一致");
+            return false;
         }
 
         /// <summary>按参考影像的地理参考和坐标系写出单波段 float32 GeoTIFF，返回其图层</summary>

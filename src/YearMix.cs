@@ -30,7 +30,7 @@ namespace WindowsPIE1
             if (layers.Count < 2) { MessageBox.Show("请至少选择两幅影像"); return; }
             if (txtOutput.Text == "") { MessageBox.Show("请输入输出文件"); return; }
             RasterDataset first = layers[0].Dataset;
-            if (layers.Any(l => l.Dataset.Width != first.Width || l.Dataset.Height != first.Height)) { MessageBox.Show("影像大小不一致"); return; }
+            if (!RasterIO.SameSize(layers.ToArray())) return;
             double[] result = (double[])first.ReadBand(0).Clone();
             foreach (IRasterLayer layer in layers.Skip(1))
             {
