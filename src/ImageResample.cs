@@ -24,7 +24,7 @@ namespace WindowsPIE1
             {
                 if (dlg.ShowDialog() != DialogResult.OK) return;
                 double size = dlg.PixelSize;
-                int width = (int)Math.Ceiling(ds.Width * gt[1] / size), height = (int)Math.Ceiling(ds.Height * -gt[5] / size);
+                int width = (int)Math.Ceiling(Math.Round(ds.Width * gt[1] / size, 9)), height = (int)Math.Ceiling(Math.Round(ds.Height * -gt[5] / size, 9));
                 using (RasterDataset output = DatasetFactory.CreateRasterDataset(dlg.OutputPath, width, height, ds.BandCount, ds.DataType))
                 {
                     output.SetGeoTransform(new[] { gt[0], size, 0, gt[3], 0, -size });

@@ -12,12 +12,15 @@ static class Data
     public static readonly string Dir = Path.Combine(Path.GetTempPath(), "WindowsPIE1.Tests");
 
     /// <summary>A WGS 84 GeoTIFF whose upper left corner is (100, 40), pixels 1 unit; one band per values array.</summary>
-    public static string Tif(string name, int width, params double[][] bands)
+    public static string Tif(string name, int width, params double[][] bands) => Tif(name, 1, width, bands);
+
+    /// <summary>The same with pixels of the given size.</summary>
+    public static string Tif(string name, double size, int width, params double[][] bands)
     {
         string path = Path.Combine(Dir, name + ".tif");
         using (RasterDataset ds = DatasetFactory.CreateRasterDataset(path, width, bands[0].Length / width, bands.Length, PixelDataType.Float32))
         {
-            ds.SetGeoTransform(new double[] { 100, 1, 0, 40, 0, -1 });
+            ds.SetGeoTransform(new double[] { 100, size, 0, 40, 0, -size });
             ds.SpatialReference = SpatialReference.FromEpsg(4326);
             for (int b = 0; b < bands.Length; b++) ds.WriteBand(b, bands[b]);
         }

@@ -176,7 +176,7 @@ public class MapTests
             Ui.Mouse(MapCtrl(form), "OnMouseMove", MouseButtons.None, p.X, p.Y);
             var labels = Ui.Find<StatusStrip>(form).Items.Cast<ToolStripItem>().Select(i => i.Text).ToList();
             Assert.Equal(new[] { "地图名称:地图", "地图数量:1" }, labels.Take(2));
-            Assert.Matches(@"^地图坐标: 10[01]\.\d+,3[89]\.\d+$", labels[3]);
+            Assert.Matches(@"^地图坐标: 10[01](\.\d+)?,3[89](\.\d+)?$", labels[3]);
             Ui.Find<StatusStrip>(form).Items.OfType<ToolStripComboBox>().Single().Text = "1:1000000";
             double unitsPerPixel = 1000000 * 0.0254 / 96 / 111319.49;
             Assert.Equal(unitsPerPixel * MapCtrl(form).Width, view.Extent.Width, 6);

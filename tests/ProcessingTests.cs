@@ -3,6 +3,7 @@ using System.Linq;
 using System.Windows.Forms;
 using PIE.AxControls;
 using PIE.Carto;
+using PIE.DataSource;
 using PIE.Plugin;
 using Xunit;
 
@@ -52,13 +53,14 @@ public class ProcessingTests
         string output = Path.Combine(Data.Dir, "r.tif");
         Ui.Run(form =>
         {
-            IMap map = Ui.Load(form, Data.Tif("r", 4, Enumerable.Range(0, 16).Select(v => (double)v).ToArray(), new double[16]));
+            IMap map = Ui.Load(form, Data.Tif("r", 0.1, 4, Enumerable.Range(0, 24).Select(v => (double)v).ToArray(), new double[24]));
             Ui.TocMenu(form, Ui.Field<TOCControl>(form, "toCtrl").Nodes[0].Nodes[0], "RightMenuRaster", "缩放到图层");
             Ui.Expect(Ui.Ok(f => Boxes(f)[1].Text = output));
             Ui.Click(form, "重采样");
-            Assert.Equal(new double[] { 5, 7, 13, 15 }, Data.Band(output));
-            Assert.Equal(2, ((IRasterLayer)map.GetLayer(0)).Dataset.BandCount);
-            Assert.Equal(new double[] { 100, 2, 0, 40, 0, -2 }, ((IRasterLayer)map.GetLayer(0)).Dataset.GetGeoTransform());
+            Assert.Equal(new double[] { 5, 7, 13, 15, 21, 23 }, Data.Band(output));
+            RasterDataset ds = ((IRasterLayer)map.GetLayer(0)).Dataset;
+            Assert.Equal((2, 3, 2), (ds.Width, ds.Height, ds.BandCount));
+            Assert.Equal(new double[] { 100, 0.2, 0, 40, 0, -0.2 }, ds.GetGeoTransform());
         });
     }
 
