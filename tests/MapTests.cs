@@ -108,13 +108,20 @@ public class MapTests
     }
 
     [Fact]
-    public void CoordinateSystemDialogSetsTheMapSystem()
+    public void CoordinateSystemDialogSetsTheMapSystemThatTheViewUses()
     {
         Ui.Run(form =>
         {
+            IMap map = Ui.Load(form, Data.Tif("utm", 2, new double[] { 1, 2, 3, 4 }));
             Ui.Expect(Ui.Ok(f => Ui.Find<ListBox>(f).SelectedItem = "WGS 84 / UTM zone 50N"));
             Ui.TocMenu(form, Root(form), "RightMenuMap", "图层坐标系");
-            Assert.Equal(32650, MapCtrl(form).FocusMap.SpatialReference.EpsgCode);
+            Assert.Equal(32650, map.SpatialReference.EpsgCode);
+            Assert.InRange(MapCtrl(form).ActiveView.Extent.Height, 2e5, 3e5);
+            var (x, y) = SpatialReference.Transformation(SpatialReference.FromEpsg(4326), map.SpatialReference)(101.5, 38.5);
+            Ui.Click(form, "探针工具");
+            Point p = Screen(form, x, y);
+            Ui.Mouse(MapCtrl(form), "OnMouseUp", MouseButtons.Left, p.X, p.Y);
+            Assert.Contains("utm  行: 1  列: 1", Ui.Messages.Last());
         });
     }
 

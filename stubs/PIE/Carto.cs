@@ -118,17 +118,29 @@ namespace PIE.Carto
     public class Map : IMap, IActiveView
     {
         readonly List<ILayer> m_Layers = new List<ILayer>();
+        SpatialReference m_SpatialReference;
 
         public Map() { DisplayTransformation = new DisplayTransformation(this); }
 
         public string Name { get; set; } = "地图";
         public int LayerCount => m_Layers.Count;
-        public SpatialReference SpatialReference { get; set; }
+
+        /// <summary>地图坐标系，改变时当前范围随之变换</summary>
+        public SpatialReference SpatialReference
+        {
+            get => m_SpatialReference;
+            set
+            {
+                Extent = Extent.Transform(SpatialReference.Transformation(m_SpatialReference, value));
+                m_SpatialReference = value;
+            }
+        }
+
         public IMap FocusMap => this;
         public ILayer CurrentLayer { get; set; }
         public DisplayTransformation DisplayTransformation { get; }
         public Envelope Extent { get => DisplayTransformation.VisibleBounds; set => DisplayTransformation.VisibleBounds = value; }
-        public Envelope FullExtent => m_Layers.Aggregate((Envelope)null, (e, l) => l.Extent.Union(e));
+        public Envelope FullExtent => m_Layers.Aggregate((Envelope)null, (e, l) => ExtentOf(l).Union(e));
 
         /// <summary>视图、制图视图和图层树在此刷新</summary>
         public event EventHandler Refreshed;
@@ -138,7 +150,7 @@ namespace PIE.Carto
         public void AddLayer(ILayer layer, int index)
         {
             if (SpatialReference == null) SpatialReference = layer.SpatialReference;
-            if (m_Layers.Count == 0) Extent = layer.Extent;
+            if (m_Layers.Count == 0) Extent = ExtentOf(layer);
             m_Layers.Insert(Math.Min(index, m_Layers.Count), layer);
         }
 
@@ -150,6 +162,12 @@ namespace PIE.Carto
 
         public void PartialRefresh(ViewDrawPhaseType phase) { Refreshed?.Invoke(this, EventArgs.Empty); }
 
+        /// <summary>从图层坐标系到地图坐标系的变换</summary>
+        internal Func<double, double, (double x, double y)> ToMap(ILayer layer) => SpatialReference.Transformation(layer.SpatialReference, SpatialReference);
+
+        /// <summary>图层在地图坐标系中的范围</summary>
+        internal Envelope ExtentOf(ILayer layer) => layer.Extent.Transform(ToMap(layer));
+
         /// <summary>按给定的显示变换绘制各图层，第0层在最上</summary>
         internal void Draw(Graphics g, DisplayTransformation transform)
         {
@@ -159,31 +177,36 @@ namespace PIE.Carto
             for (int i = m_Layers.Count - 1; i >= 0; i--)
             {
                 ILayer layer = m_Layers[i];
-                PointF a = transform.FromMapPoint(layer.Extent.XMin, layer.Extent.YMax);
-                PointF b = transform.FromMapPoint(layer.Extent.XMax, layer.Extent.YMin);
+                Envelope extent = ExtentOf(layer);
+                PointF a = transform.FromMapPoint(extent.XMin, extent.YMax);
+                PointF b = transform.FromMapPoint(extent.XMax, extent.YMin);
                 if (layer is RasterLayer raster)
                     g.DrawImage(raster.Image, a.X, a.Y, b.X - a.X, b.Y - a.Y);
                 else
+                {
+                    var toMap = ToMap(layer);
+                    Func<double, double, PointF> toDevice = (x, y) => { var p = toMap(x, y); return transform.FromMapPoint(p.x, p.y); };
                     foreach (Feature feature in ((FeatureLayer)layer).Features)
-                        DrawGeometry(g, feature.Geometry, transform);
+                        DrawGeometry(g, feature.Geometry, toDevice);
+                }
             }
             g.ResetClip();
         }
 
-        static void DrawGeometry(Graphics g, NetTopologySuite.Geometries.Geometry geometry, DisplayTransformation transform)
+        static void DrawGeometry(Graphics g, NetTopologySuite.Geometries.Geometry geometry, Func<double, double, PointF> toDevice)
         {
-            PointF[] points = geometry.Coordinates.Select(c => transform.FromMapPoint(c.X, c.Y)).ToArray();
+            PointF[] points = geometry.Coordinates.Select(c => toDevice(c.X, c.Y)).ToArray();
             if (geometry is NetTopologySuite.Geometries.Point)
                 g.DrawRectangle(Pens.Blue, points[0].X - 2, points[0].Y - 2, 4, 4);
             else if (geometry is NetTopologySuite.Geometries.LineString && points.Length > 1)
                 g.DrawLines(Pens.Blue, points);
             else if (geometry is NetTopologySuite.Geometries.Polygon polygon)
             {
-                DrawGeometry(g, polygon.ExteriorRing, transform);
-                foreach (var hole in polygon.InteriorRings) DrawGeometry(g, hole, transform);
+                DrawGeometry(g, polygon.ExteriorRing, toDevice);
+                foreach (var hole in polygon.InteriorRings) DrawGeometry(g, hole, toDevice);
             }
             else if (geometry is NetTopologySuite.Geometries.GeometryCollection collection)
-                foreach (var part in collection.Geometries) DrawGeometry(g, part, transform);
+                foreach (var part in collection.Geometries) DrawGeometry(g, part, toDevice);
         }
     }
 

@@ -45,7 +45,7 @@ namespace PIE.Controls
         {
             IActiveView view = m_HookHelper.ActiveView;
             if (view.CurrentLayer == null) return;
-            view.Extent = view.CurrentLayer.Extent;
+            view.Extent = ((Map)view).ExtentOf(view.CurrentLayer);
             view.PartialRefresh(ViewDrawPhaseType.All);
         }
     }
@@ -123,7 +123,8 @@ namespace PIE.Controls
             {
                 if (!(map.GetLayer(i) is IRasterLayer layer)) continue;
                 double[] gt = layer.Dataset.GetGeoTransform();
-                int col = (int)System.Math.Floor((p.X - gt[0]) / gt[1]), row = (int)System.Math.Floor((p.Y - gt[3]) / gt[5]);
+                var q = SpatialReference.Transformation(map.SpatialReference, layer.SpatialReference)(p.X, p.Y);
+                int col = (int)System.Math.Floor((q.x - gt[0]) / gt[1]), row = (int)System.Math.Floor((q.y - gt[3]) / gt[5]);
                 if (col < 0 || row < 0 || col >= layer.Dataset.Width || row >= layer.Dataset.Height) continue;
                 text.AppendLine($"{layer.Name}  行: {row}  列: {col}");
                 for (int b = 0; b < layer.Dataset.BandCount; b++)

@@ -1,7 +1,9 @@
 // Stand-in for the PIE SDK (PIE.Geometry): points, envelopes and coordinate systems through ProjNET.
 using System;
+using System.Linq;
 using System.Text;
 using ProjNet.CoordinateSystems;
+using ProjNet.CoordinateSystems.Transformations;
 using ProjNet.IO.CoordinateSystems;
 
 namespace PIE.Geometry
@@ -39,6 +41,13 @@ namespace PIE.Geometry
                 Math.Max(XMax, other.XMax), Math.Max(YMax, other.YMax));
         }
 
+        /// <summary>四角变换后的外包矩形</summary>
+        public Envelope Transform(Func<double, double, (double x, double y)> transform)
+        {
+            var corners = new[] { transform(XMin, YMin), transform(XMin, YMax), transform(XMax, YMin), transform(XMax, YMax) };
+            return new Envelope(corners.Min(c => c.x), corners.Min(c => c.y), corners.Max(c => c.x), corners.Max(c => c.y));
+        }
+
         public override string ToString() => $"{XMin}, {YMin}, {XMax}, {YMax}";
     }
 
@@ -58,6 +67,14 @@ namespace PIE.Geometry
             if (code > 32600 && code <= 32660 || code > 32700 && code <= 32760)
                 return new SpatialReference(ProjectedCoordinateSystem.WGS84_UTM(code % 100, code < 32700));
             return null;
+        }
+
+        /// <summary>从 from 到 to 的坐标变换；任一方未知或两者相同时坐标不变</summary>
+        public static Func<double, double, (double x, double y)> Transformation(SpatialReference from, SpatialReference to)
+        {
+            if (from == null || to == null || from.CoordinateSystem.EqualParams(to.CoordinateSystem)) return (x, y) => (x, y);
+            MathTransform transform = new CoordinateTransformationFactory().CreateFromCoordinateSystems(from.CoordinateSystem, to.CoordinateSystem).MathTransform;
+            return transform.Transform;
         }
 
         public static SpatialReference FromWkt(string wkt)
