@@ -177,14 +177,16 @@ namespace PIE.Carto
             for (int i = m_Layers.Count - 1; i >= 0; i--)
             {
                 ILayer layer = m_Layers[i];
-                Envelope extent = ExtentOf(layer);
-                PointF a = transform.FromMapPoint(extent.XMin, extent.YMax);
-                PointF b = transform.FromMapPoint(extent.XMax, extent.YMin);
+                var toMap = ToMap(layer);
                 if (layer is RasterLayer raster)
+                {
+                    Envelope extent = layer.Extent.Transform(toMap);
+                    PointF a = transform.FromMapPoint(extent.XMin, extent.YMax);
+                    PointF b = transform.FromMapPoint(extent.XMax, extent.YMin);
                     g.DrawImage(raster.Image, a.X, a.Y, b.X - a.X, b.Y - a.Y);
+                }
                 else
                 {
-                    var toMap = ToMap(layer);
                     Func<double, double, PointF> toDevice = (x, y) => { var p = toMap(x, y); return transform.FromMapPoint(p.x, p.y); };
                     foreach (Feature feature in ((FeatureLayer)layer).Features)
                         DrawGeometry(g, feature.Geometry, toDevice);
