@@ -395,6 +395,8 @@ namespace WindowsPIE1
                     return;
                 IRasterRender pRasterRender = pRasterLayer.Render;
                 IRasterStretch pStretch = pRasterRender as IRasterStretch;
+                if (pStretch == null)
+                    return;
                 pStretch.StretchType = RasterStretchType.SD;
                 pRasterLayer.RaiseRenderChanged();
                 this.MapCtrl.ActiveView.PartialRefresh(ViewDrawPhaseType.All);
@@ -408,6 +410,8 @@ namespace WindowsPIE1
                     return;
                 IRasterRender pRasterRender = pRasterLayer.Render;
                 IRasterStretch pStretch = pRasterRender as IRasterStretch;
+                if (pStretch == null)
+                    return;
                 pStretch.StretchType = RasterStretchType.Linear;
                 pStretch.LinearStretchPercent = 0;
                 pRasterLayer.RaiseRenderChanged();
@@ -422,11 +426,15 @@ namespace WindowsPIE1
                     return;
                 IRasterRender pRasterRender = pRasterLayer.Render;
                 IRasterStretch pStretch = pRasterRender as IRasterStretch;
+                if (pStretch == null)
+                    return;
                 pStretch.StretchType = RasterStretchType.Linear;
                 String strPer = barEditItem1.EditValue.ToString();
                 strPer=strPer.Replace("%", "");
                 Console.WriteLine(strPer);
-                pStretch.LinearStretchPercent = (double)int.Parse(strPer);
+                if (!int.TryParse(strPer, out int percent))
+                    return;
+                pStretch.LinearStretchPercent = (double)percent;
                 pRasterLayer.RaiseRenderChanged();
                 this.MapCtrl.ActiveView.PartialRefresh(ViewDrawPhaseType.All);
             }
@@ -448,8 +456,7 @@ namespace WindowsPIE1
             if (strLen < 3)
                 return;
             String strValue = strText.Substring(2, strLen - 2);
-            double scale = Convert.ToDouble(strValue);
-            if (scale < 1)
+            if (!double.TryParse(strValue, out double scale) || scale < 1)
                 return;
             this.MapCtrl.ActiveView.DisplayTransformation.MapScale = scale;
             this.MapCtrl.ActiveView.PartialRefresh(ViewDrawPhaseType.All);
@@ -626,6 +633,8 @@ namespace WindowsPIE1
                 if (formRasterParam.DialogResult == DialogResult.OK)
                 {
                     IRasterStretch pStretch = pRasterLayer.Render as IRasterStretch;
+                    if (!(pStretch is IRasterDisplayProps))
+                        return;
                     (pStretch as IRasterDisplayProps).BrightnessValue = formRasterParam.Brightness;
                     (pStretch as IRasterDisplayProps).ContrastValue = formRasterParam.Contrast;
                     (pStretch as IRasterDisplayProps).TransparencyValue = formRasterParam.Transparency;
@@ -678,9 +687,16 @@ namespace WindowsPIE1
 
         private void barButtonItem7_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
-            if (Directory.Exists(@"C:\NLdata\"))
-                Directory.Delete(@"C:\NLdata\", true);//清除缓存
-            MessageBox.Show("缓存已清除");
+            try
+            {
+                if (Directory.Exists(@"C:\NLdata\"))
+                    Directory.Delete(@"C:\NLdata\", true);//清除缓存
+                MessageBox.Show("缓存已清除");
+            }
+            catch (Exception ex) when (ex is IOException || ex is UnauthorizedAccessException)
+            {
+                MessageBox.Show("缓存清除失败：" + ex.Message);
+            }
         }
     }
 }

@@ -24,6 +24,11 @@ namespace WindowsPIE1
             {
                 if (dlg.ShowDialog() != DialogResult.OK) return;
                 double size = dlg.PixelSize;
+                if (!(size > 0))
+                {
+                    MessageBox.Show("像元大小应为大于0的数值");
+                    return;
+                }
                 int width = (int)Math.Ceiling(Math.Round(ds.Width * gt[1] / size, 9)), height = (int)Math.Ceiling(Math.Round(ds.Height * -gt[5] / size, 9));
                 using (RasterDataset output = DatasetFactory.CreateRasterDataset(dlg.OutputPath, width, height, ds.BandCount, ds.DataType))
                 {

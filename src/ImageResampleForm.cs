@@ -15,7 +15,7 @@ namespace WindowsPIE1
             textOutput.Text = outputPath;
         }
 
-        public double PixelSize => double.Parse(textSize.Text);
+        public double PixelSize => double.TryParse(textSize.Text, out double size) ? size : 0;
         public bool Bilinear => comboMethod.SelectedIndex == 1;
         public string OutputPath => textOutput.Text;
     }

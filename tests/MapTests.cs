@@ -188,6 +188,8 @@ public class MapTests
             double unitsPerPixel = 1000000 * 0.0254 / 96 / 111319.49;
             Assert.Equal(unitsPerPixel * MapCtrl(form).Width, view.Extent.Width, 6);
             Assert.Equal(1000000, view.DisplayTransformation.MapScale, 3);
+            Ui.Find<StatusStrip>(form).Items.OfType<ToolStripComboBox>().Single().Text = "1:1e";
+            Assert.Equal(1000000, view.DisplayTransformation.MapScale, 3);
         });
     }
 

@@ -55,6 +55,12 @@ public class ProcessingTests
         {
             IMap map = Ui.Load(form, Data.Tif("r", 0.1, 4, Enumerable.Range(0, 24).Select(v => (double)v).ToArray(), new double[24]));
             Ui.TocMenu(form, Ui.Field<TOCControl>(form, "toCtrl").Nodes[0].Nodes[0], "RightMenuRaster", "缩放到图层");
+            foreach (string bad in new[] { "abc", "0" })
+            {
+                Ui.Expect(Ui.Ok(f => Boxes(f)[0].Text = bad));
+                Ui.Click(form, "重采样");
+            }
+            Assert.Equal(new[] { "像元大小应为大于0的数值", "像元大小应为大于0的数值" }, Ui.Messages);
             Ui.Expect(Ui.Ok(f => Boxes(f)[1].Text = output));
             Ui.Click(form, "重采样");
             Assert.Equal(new double[] { 5, 7, 13, 15, 21, 23 }, Data.Band(output));
