@@ -428,12 +428,12 @@ namespace WindowsPIE1
                 IRasterStretch pStretch = pRasterRender as IRasterStretch;
                 if (pStretch == null)
                     return;
-                pStretch.StretchType = RasterStretchType.Linear;
                 String strPer = barEditItem1.EditValue.ToString();
                 strPer=strPer.Replace("%", "");
                 Console.WriteLine(strPer);
                 if (!int.TryParse(strPer, out int percent))
                     return;
+                pStretch.StretchType = RasterStretchType.Linear;
                 pStretch.LinearStretchPercent = (double)percent;
                 pRasterLayer.RaiseRenderChanged();
                 this.MapCtrl.ActiveView.PartialRefresh(ViewDrawPhaseType.All);

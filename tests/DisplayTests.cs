@@ -24,7 +24,7 @@ public class DisplayTests
             var combo = Ui.Find<ComboBox>(form, c => c.Items.Contains("2%"));
             var stretch = (IRasterStretch)layer.Render;
             foreach (var (choice, type, percent) in new[] { ("5%", RasterStretchType.Linear, 5.0), ("标准差拉伸", RasterStretchType.SD, 5.0),
-                ("直方图均衡化", RasterStretchType.HistogramEqualize, 5.0), ("不拉伸", RasterStretchType.Linear, 0.0), ("2.5%", RasterStretchType.Linear, 0.0) })
+                ("直方图均衡化", RasterStretchType.HistogramEqualize, 5.0), ("2.5%", RasterStretchType.HistogramEqualize, 5.0), ("不拉伸", RasterStretchType.Linear, 0.0) })
             {
                 combo.Text = choice;
                 Ui.Click(form, "图像拉伸");
