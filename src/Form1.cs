@@ -161,9 +161,6 @@ namespace WindowsPIE1
         {
             IMap focusMap = MapCtrl.FocusMap;
             LayerPropertyDialog LPDlg = new LayerPropertyDialog();
-            //准备TOCNodeTag,参数在Tag里
-            var m_CurrentTag = new PIETOCNodeTag { Map = focusMap, Layer = layer };
-            ILayer tmp = m_CurrentTag.Layer;
             LPDlg.Initial(focusMap, layer);
             LPDlg.ShowDialog();
 
@@ -173,9 +170,6 @@ namespace WindowsPIE1
         {
             IMap focusMap = MapCtrl.FocusMap;
             LayerPropertyDialog LPDlg = new LayerPropertyDialog();
-            //准备TOCNodeTag,参数在Tag里
-            var m_CurrentTag = new PIETOCNodeTag { Map = focusMap, Layer = layer };
-            ILayer tmpo = m_CurrentTag.Layer;
             LPDlg.Initial(focusMap, layer);
             LPDlg.ShowDialog();
         }
@@ -184,8 +178,6 @@ namespace WindowsPIE1
         {
             IMap focusMap = MapCtrl.FocusMap;
             FeatureLayerAttributeDialog fm = new FeatureLayerAttributeDialog();
-            PIETOCNodeTag tag = new PIETOCNodeTag { Map = focusMap, Layer = layer };
-
             fm.Initial(focusMap, layer);
             fm.ShowDialog();
 
@@ -316,20 +308,17 @@ namespace WindowsPIE1
 
         private void BandOper_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
-            BandOper_Exchange_Info param = new BandOper_Exchange_Info();
             UtilityOperBandDialog dlg = new UtilityOperBandDialog();
             dlg.SetMap(MapCtrl.FocusMap);
             dlg.ReInit();
             if (dlg.ShowDialog() != (int)System.Windows.Forms.DialogResult.OK)
             {
                 ((IDisposable)dlg).Dispose();
-                dlg = null;
             }
             else
             {
-                param = dlg.GetParams();
+                BandOper_Exchange_Info param = dlg.GetParams();
                 ISystemAlgo algo = AlgoFactory.Instance().CreateAlgo("PIE.CommonAlgo.dll", "PIE.CommonAlgo.BandOperAlgo");
-                ISystemAlgoEvents algoEvent = algo as ISystemAlgoEvents;
                 algo.Name = "波段运算";
                 algo.Params = param;
                 ISystemAlgoEvents events = algo as ISystemAlgoEvents;
@@ -650,16 +639,15 @@ namespace WindowsPIE1
             gdp.map = this.MapCtrl.FocusMap;
             gdp.Show();
             gdp.Visible = false;
-            IRasterLayer pLayer = gdp.OutputLayer;
             if (gdp.ShowDialog() == DialogResult.OK)
             {
-                pLayer = gdp.OutputLayer;
+                IRasterLayer pLayer = gdp.OutputLayer;
                 if (pLayer == null)
                     return;
                 IAlgorithmicColorRamp colorRamp = new AlgorithmicColorRamp();
                 colorRamp.FromColor = Color.Green;
                 colorRamp.ToColor = Color.Red;
-                bool r = colorRamp.CreateRamp();
+                colorRamp.CreateRamp();
                 IRasterStretchColorRampRender colorRampRender = new RasterStretchColorRampRender();//线性拉伸渲染
                 colorRampRender.BandIndex = 0;
                 colorRampRender.ClassColors = (colorRamp as IColorRamp).GetColors();

@@ -140,12 +140,6 @@ namespace PIE.AxControls
 
 namespace PIE.Controls
 {
-    public class PIETOCNodeTag
-    {
-        public IMap Map { get; set; }
-        public ILayer Layer { get; set; }
-    }
-
     public interface IHookHelper
     {
         object Hook { get; set; }
