@@ -189,24 +189,21 @@ namespace WindowsPIE1
         private void btnZoomIn_Click_1(object sender, EventArgs e)
         {
             MapZoomInTool zoomInTool = new MapZoomInTool();
-            ICommand tmp = zoomInTool;
-            tmp.OnCreate(MapCtrl);
+            zoomInTool.OnCreate(MapCtrl);
             MapCtrl.CurrentTool = zoomInTool;
         }
 
         private void btnZoomOut_Click_1(object sender, EventArgs e)
         {
             MapZoomOutTool zoomOutTool = new MapZoomOutTool();
-            ICommand tmp = zoomOutTool;
-            tmp.OnCreate(MapCtrl);
+            zoomOutTool.OnCreate(MapCtrl);
             MapCtrl.CurrentTool = zoomOutTool;
         }
 
         private void btnPan_Click_1(object sender, EventArgs e)
         {
             PanTool panTool = new PanTool();
-            ICommand tmp = panTool;
-            tmp.OnCreate(MapCtrl);
+            panTool.OnCreate(MapCtrl);
             MapCtrl.CurrentTool = panTool;
         }
 
@@ -313,7 +310,7 @@ namespace WindowsPIE1
             dlg.ReInit();
             if (dlg.ShowDialog() != (int)System.Windows.Forms.DialogResult.OK)
             {
-                ((IDisposable)dlg).Dispose();
+                dlg.Dispose();
             }
             else
             {
@@ -340,7 +337,7 @@ namespace WindowsPIE1
         {
             Control.CheckForIllegalCrossThreadCalls = false;
             progresBar.Value = Convert.ToInt32(complete);
-            this.labProMsg.Text = Convert.ToString(Convert.ToInt32(complete).ToString() + "%");
+            this.labProMsg.Text = Convert.ToInt32(complete) + "%";
             return 1;
         }
         private void AlgoEvent_OnExecuteCompleted(ISystemAlgo algo)
@@ -367,8 +364,7 @@ namespace WindowsPIE1
                 IRasterLayer pRasterLayer = this.MapCtrl.ActiveView.CurrentLayer as IRasterLayer;
                 if (pRasterLayer == null)
                     return;
-                IRasterRender pRasterRender = pRasterLayer.Render;
-                IRasterStretch pStretch = pRasterRender as IRasterStretch;
+                IRasterStretch pStretch = pRasterLayer.Render as IRasterStretch;
                 if (pStretch == null)
                     return;
                 pStretch.StretchType = RasterStretchType.HistogramEqualize;
@@ -382,8 +378,7 @@ namespace WindowsPIE1
                 IRasterLayer pRasterLayer = this.MapCtrl.ActiveView.CurrentLayer as IRasterLayer;
                 if (pRasterLayer == null)
                     return;
-                IRasterRender pRasterRender = pRasterLayer.Render;
-                IRasterStretch pStretch = pRasterRender as IRasterStretch;
+                IRasterStretch pStretch = pRasterLayer.Render as IRasterStretch;
                 if (pStretch == null)
                     return;
                 pStretch.StretchType = RasterStretchType.SD;
@@ -397,8 +392,7 @@ namespace WindowsPIE1
                 IRasterLayer pRasterLayer = this.MapCtrl.ActiveView.CurrentLayer as IRasterLayer;
                 if (pRasterLayer == null)
                     return;
-                IRasterRender pRasterRender = pRasterLayer.Render;
-                IRasterStretch pStretch = pRasterRender as IRasterStretch;
+                IRasterStretch pStretch = pRasterLayer.Render as IRasterStretch;
                 if (pStretch == null)
                     return;
                 pStretch.StretchType = RasterStretchType.Linear;
@@ -413,8 +407,7 @@ namespace WindowsPIE1
                 IRasterLayer pRasterLayer = this.MapCtrl.ActiveView.CurrentLayer as IRasterLayer;
                 if (pRasterLayer == null)
                     return;
-                IRasterRender pRasterRender = pRasterLayer.Render;
-                IRasterStretch pStretch = pRasterRender as IRasterStretch;
+                IRasterStretch pStretch = pRasterLayer.Render as IRasterStretch;
                 if (pStretch == null)
                     return;
                 String strPer = barEditItem1.EditValue.ToString();
@@ -423,7 +416,7 @@ namespace WindowsPIE1
                 if (!int.TryParse(strPer, out int percent))
                     return;
                 pStretch.StretchType = RasterStretchType.Linear;
-                pStretch.LinearStretchPercent = (double)percent;
+                pStretch.LinearStretchPercent = percent;
                 pRasterLayer.RaiseRenderChanged();
                 this.MapCtrl.ActiveView.PartialRefresh(ViewDrawPhaseType.All);
             }
@@ -431,16 +424,15 @@ namespace WindowsPIE1
 
         private void RasterIdentifyTool_Click(object sender, EventArgs e)
         {
-            ITool tool = new RasterIdentifyTool();
-            ICommand cmd = tool as ICommand;
-            cmd.OnCreate(MapCtrl);
-            cmd.OnClick();
+            RasterIdentifyTool tool = new RasterIdentifyTool();
+            tool.OnCreate(MapCtrl);
+            tool.OnClick();
             MapCtrl.CurrentTool = tool;
         }
 
         private void toolStripComboBox1_TextChanged(object sender, EventArgs e)
         {
-            String strText = toolStripComboBox1.Text.ToString();
+            String strText = toolStripComboBox1.Text;
             int strLen = strText.Length;
             if (strLen < 3)
                 return;
@@ -454,8 +446,7 @@ namespace WindowsPIE1
         private void ToolAttriQuery_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
             AttributeIdentifyTool ait = new AttributeIdentifyTool();
-            ICommand cmd = ait;
-            cmd.OnCreate(MapCtrl);
+            ait.OnCreate(MapCtrl);
             MapCtrl.CurrentTool = ait;
         }
 
@@ -651,9 +642,8 @@ namespace WindowsPIE1
                 IRasterStretchColorRampRender colorRampRender = new RasterStretchColorRampRender();//线性拉伸渲染
                 colorRampRender.BandIndex = 0;
                 colorRampRender.ClassColors = (colorRamp as IColorRamp).GetColors();
-                IRasterRender iRender = colorRampRender as IRasterRender;
-                pLayer.Render = iRender;
-                MapCtrl.AddLayer(pLayer as ILayer, 0);
+                pLayer.Render = colorRampRender as IRasterRender;
+                MapCtrl.AddLayer(pLayer, 0);
                 MapCtrl.PartialRefresh(ViewDrawPhaseType.All);
             }
         }
