@@ -667,8 +667,8 @@ namespace WindowsPIE1
         {
             try
             {
-                if (Directory.Exists(@"C:\NLdata\"))
-                    Directory.Delete(@"C:\NLdata\", true);//清除缓存
+                if (Directory.Exists(RasterIO.CacheDir))
+                    Directory.Delete(RasterIO.CacheDir, true);//清除缓存
                 MessageBox.Show("缓存已清除");
             }
             catch (Exception ex) when (ex is IOException || ex is UnauthorizedAccessException)
